@@ -65,8 +65,6 @@ public class MoodleGen
             }
         }
 
-        var _ = new TruthQuestion(new(), false);
-
         Processor.CreateQuiz(files, libs, refs, variants, bank, xmlFolder);
     }
 
@@ -152,10 +150,9 @@ public static class Processor
         }
 
         Dictionary<string, string> metaFields = null;
-        var itemElement = new itemType() { itemmetadata = new itemmetadataType() };
-        itemElement.presentation = new presentationType() { flow = new flowType() { @class = "Block" } };
-        itemElement.ident = $"q{variantId:00000000}";
-        var item = itemElement;
+        var item = new itemType() { itemmetadata = new itemmetadataType() };
+        item.presentation = new presentationType() { flow = new flowType() { @class = "Block" } };
+        item.ident = $"q{variantId:00000000}";
 
         item.itemfeedback = new itemfeedbackType[2];
         item.itemfeedback[0] = new itemfeedbackType()
