@@ -89,10 +89,10 @@ public static class Processor
         return;
     }
 
-    private static void CreateXMLforCS(string qBankPrefix, string csFileNme, List<itemType> csharpQ, string xmlOutDir)
+    private static void CreateXMLforCS(string qBankPrefix, string csFileName, List<itemType> csharpQ, string xmlOutDir)
     {
         var sakaiRoot = new questestinteropType();
-        var qName = qBankPrefix + "-" + csFileNme;
+        var qName = qBankPrefix + "-" + csFileName;
         sakaiRoot.assessment = new assessmentType() { ident = qName, title = qName };
         sakaiRoot.assessment.section = new sectionType() { ident = qName, title = "Default" };
         sakaiRoot.assessment.section.item = new itemType[csharpQ.Count + 1];
