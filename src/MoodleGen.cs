@@ -86,7 +86,6 @@ public static class Processor
     public static void CreateQuiz(List<string> csFiles, string[] libs, string[] refs, int qVariants, string qBankPrefix, string xmlOutDir)
     {
         DoCSharp(qBankPrefix, csFiles, libs, refs, qVariants, xmlOutDir);
-        return;
     }
 
     private static void CreateXMLforCS(string qBankPrefix, string csFileName, List<itemType> csharpQ, string xmlOutDir)
